@@ -25,6 +25,7 @@ public class PlayerRunner : MonoBehaviour {
 		Bot.chocado = false;
 		moverPlatform.pausar = false;
 		moverPlatform.turbo = false;
+		moverFondo.pausar = false;
 
 
 
