@@ -157,6 +157,8 @@ public class GameOverRun : MonoBehaviour {
 
 				Debug.Log ("Estrella3");
 				Nivel2.SetActive (false);
+
+				moneda.p = false;
 			}
 			break;
 			

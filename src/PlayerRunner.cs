@@ -60,7 +60,7 @@ public class PlayerRunner : MonoBehaviour {
 				player_chocado.SetActive (false);
 
 			}
-				gaticornio.transform.localRotation = new Quaternion (0, 0, 0, 0);
+				gaticornio.transform.localRotation = new Quaternion (0, 0, 0, 1);
 			} else if (moverPlatform.pausar == true) {
 
 				player_parado.SetActive(true);

@@ -29,6 +29,7 @@ public class SceneFinal : MonoBehaviour {
 		Application.LoadLevel("InitialScene");
 		adCounter = 0;
 		counter = 0;
+		PlayerPrefs.SetInt("CounterAds", counter);
 	}
 
 

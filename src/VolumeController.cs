@@ -18,6 +18,11 @@ public class VolumeController : MonoBehaviour {
 
 	void Awake () 
 	{
+		// A copy kept from an earlier scene already holds the music, so this one goes.
+		if (AudioBegin) {
+			Destroy (gameObject);
+			return;
+		}
 
 		// If "MusicOn" was never saved, GetInt returns 0, so on first launch the music does not
 		// start playing.
@@ -26,8 +31,7 @@ public class VolumeController : MonoBehaviour {
 			button.GetComponent<AudioSource> ().Play();
 
 		}
-		// The object is kept across scene loads. Each scene that also contains one adds another
-		// copy.
+		// The object is kept across scene loads.
 		DontDestroyOnLoad (gameObject);
 		AudioBegin = true;
 
@@ -51,6 +55,10 @@ public class VolumeController : MonoBehaviour {
 		{
 			button.GetComponent<Image> ().sprite = vol_on;
 			button.GetComponent<AudioSource> ().mute = false;
+			// Music that was off at start has not been played yet.
+			if (!button.GetComponent<AudioSource> ().isPlaying) {
+				button.GetComponent<AudioSource> ().Play ();
+			}
 			PlayerPrefs.SetInt ("MusicOn", 1);
 
 

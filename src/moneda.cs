@@ -47,6 +47,9 @@ public class moneda : MonoBehaviour {
 	/// </summary>
 	void OnCollisionEnter2D(Collision2D collisionInfo)
 	{
+		// The current level's counter, which alone sets the stars below.
+		int puntuacionNivel = 0;
+
 		// The level is chosen by scene name, so a scene not listed here adds no score but still
 		// runs the star checks and hides the coin.
 		switch (Application.loadedLevelName) 
@@ -63,6 +66,7 @@ public class moneda : MonoBehaviour {
 				puntuacion = 30;
 			
 				}
+			puntuacionNivel = puntuacion;
 			break;
 
 		case "Level2":
@@ -75,6 +79,7 @@ public class moneda : MonoBehaviour {
 				
 			}
 
+			puntuacionNivel = puntuacion2;
 			break;
 		case "Level3":
 			puntuacion3 = puntuacion3+10;
@@ -87,6 +92,7 @@ public class moneda : MonoBehaviour {
 				
 			}
 
+			puntuacionNivel = puntuacion3;
 			break;
 		case "Level4":
 			puntuacion4 = puntuacion4+10;
@@ -99,6 +105,7 @@ public class moneda : MonoBehaviour {
 				
 			}
 
+			puntuacionNivel = puntuacion4;
 			break;
 		case "Level5":
 			puntuacion5 = puntuacion5+10;
@@ -111,6 +118,7 @@ public class moneda : MonoBehaviour {
 				
 			}
 
+			puntuacionNivel = puntuacion5;
 			break;
 		case "Level6":
 			puntuacion6 = puntuacion6+10;
@@ -123,6 +131,7 @@ public class moneda : MonoBehaviour {
 				
 			}
 
+			puntuacionNivel = puntuacion6;
 			break;
 		case "Level7":
 			puntuacion7 = puntuacion7+10;
@@ -135,6 +144,7 @@ public class moneda : MonoBehaviour {
 				
 			}
 
+			puntuacionNivel = puntuacion7;
 			break;
 		case "Level8":
 			puntuacion8 = puntuacion8+10;
@@ -147,6 +157,7 @@ public class moneda : MonoBehaviour {
 				
 			}
 
+			puntuacionNivel = puntuacion8;
 			break;
 		case "Level9":
 			puntuacion9 = puntuacion9+10;
@@ -159,6 +170,7 @@ public class moneda : MonoBehaviour {
 				
 			}
 
+			puntuacionNivel = puntuacion9;
 			break;
 		case "Level10":
 			puntuacion10 = puntuacion10+10;
@@ -171,30 +183,27 @@ public class moneda : MonoBehaviour {
 				
 			}
 
+			puntuacionNivel = puntuacion10;
 			break;
 		}
 
 
 
-		// The star checks look at every level's counter, not only the current one. A stale 10, 20
-		// or 30 left from another level can change which stars appear.
-		if (puntuacion == 10 || puntuacion2 == 10 || puntuacion3 == 10|| puntuacion4 == 10|| puntuacion5 == 10 || puntuacion6 == 10|| puntuacion7 == 10|| puntuacion8 == 10|| puntuacion9 == 10|| puntuacion10 == 10) 
+		if (puntuacionNivel == 10) 
 		{
 			estrella1.SetActive (true);
 			estrella2.SetActive (false);
 			estrella3.SetActive (false);
 		}
 		
-		if (puntuacion == 20 || puntuacion2 == 20|| puntuacion3 == 20|| puntuacion4 == 20|| puntuacion5 == 20|| puntuacion6 == 20|| puntuacion7 == 20|| puntuacion8 == 20|| puntuacion9 == 20|| puntuacion10 == 20) 
+		if (puntuacionNivel == 20) 
 		{
 			estrella1.SetActive (true);
 			estrella2.SetActive (true);
 			estrella3.SetActive (false);
 		}
 		
-		// This check runs last, so when several counters match, the three-star state takes
-		// priority.
-		if (puntuacion == 30 || puntuacion2 == 30 || puntuacion3 == 30 || puntuacion4 == 30|| puntuacion5 == 30 || puntuacion6 == 30|| puntuacion7 == 30|| puntuacion8 == 30|| puntuacion9 == 30|| puntuacion10 == 30) 
+		if (puntuacionNivel == 30) 
 		{
 			estrella1.SetActive (true);
 			estrella2.SetActive (true);

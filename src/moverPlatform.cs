@@ -10,12 +10,11 @@ public class moverPlatform : MonoBehaviour {
 	
 	void Update () {
 		
-		// Pause is checked first. Turbo comes before the crash check, so platforms keep moving at
-		// turbo speed after a crash.
+		// Pause is checked first. A crash halts the platforms in turbo too.
 		if (pausar == true) {
 			fondo.transform.position = new Vector2 (fondo.transform.position.x , fondo.transform.position.y);
 		
-		} else if (turbo == true) {
+		} else if (turbo == true && Bot.chocado == false) {
 
 		
 			// Speeds are 40 units per frame in turbo and 30 normally, with no deltaTime scaling.

@@ -12,7 +12,8 @@ public class EstrellasTests {
 	public void CadaMonedaSumaDiezYMuestraUnaEstrellaMas() {
 		string prefs = Juego.Prefs();
 		string[] salida = Juego.Correr(prefs, "Level1", "frames 1", "show", "hit Moneda1 gaticornio", "frames 1", "show",
-			"hit Moneda2 gaticornio", "frames 1", "show", "hit Moneda3 gaticornio", "frames 1", "show", "hit Moneda1 gaticornio");
+			"hit Moneda2 gaticornio", "frames 1", "show", "hit Moneda3 gaticornio", "frames 1", "show", "hit Moneda1 gaticornio",
+			"click Menu Level3", "frames 2", "hit Moneda1 gaticornio", "show");
 		var vistas = Juego.Vistas(salida);
 		Assert.Empty(Mostradas(vistas[0], "Estrella"));
 		Assert.Contains("Puntuacion: 10", salida);
@@ -21,8 +22,10 @@ public class EstrellasTests {
 		Assert.Equal(new[] { 1 }, Mostradas(vistas[1], "EstrellaFinal"));
 		Assert.Equal(new[] { 1, 2 }, Mostradas(vistas[2], "EstrellaFinal"));
 		Assert.Equal(new[] { 1, 2, 3 }, Mostradas(vistas[3], "Estrella"));
-		Assert.Equal("error: no active object Moneda1", salida.Last(l => l != ""));
-		Assert.Equal("20", Juego.Leer(prefs)["monedaPuntuacion"]);
+		Assert.Contains("error: no active object Moneda1", salida);
+		// The stars of another level come from its own count alone.
+		Assert.Equal(new[] { 1 }, Mostradas(vistas[4], "Estrella"));
+		Assert.Equal("30", Juego.Leer(prefs)["monedaPuntuacion"]);
 		Assert.Equal("1", Juego.Leer(prefs)["estrellabool3"]);
 	}
 

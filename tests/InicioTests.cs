@@ -21,10 +21,10 @@ public class InicioTests {
 		Assert.Equal("0", Juego.Leer(prefs)["MusicOn"]);
 
 		vistas = Juego.Vistas(Juego.Correr(prefs, "Inicio", "click Musica changeImage", "click Musica changeImage", "show", "click Jugar Check", "frames 1", "show"));
-		Assert.Equal("Musica shown (0, 0) fill=1 sprite=vol_on stopped", vistas[0].De("Musica"));
+		Assert.Equal("Musica shown (0, 0) fill=1 sprite=vol_on playing", vistas[0].De("Musica"));
 		Assert.Equal("1", Juego.Leer(prefs)["MusicOn"]);
 		Assert.Equal("scene InitialScene", vistas[1][0]);
-		Assert.Equal("Musica shown (0, 0) fill=1 sprite=vol_on stopped", vistas[1].De("Musica"));
+		Assert.Equal("Musica shown (0, 0) fill=1 sprite=vol_on playing", vistas[1].De("Musica"));
 
 		Assert.Equal("Musica shown (0, 0) fill=1 sprite=vol_on playing", Juego.Vistas(Juego.Correr(prefs, "Inicio", "show"))[0].De("Musica"));
 	}

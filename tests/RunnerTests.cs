@@ -46,10 +46,10 @@ public class RunnerTests {
 	}
 
 	[Fact]
-	public void EnTurboLasPlataformasSiguenTrasUnChoque() {
+	public void EnTurboUnChoqueTambienParaLasPlataformas() {
 		var vista = Juego.Vistas(Juego.Correr(Juego.Prefs(), "Level1", "frames 1", "click Plataformas velocidad",
 			"hit Bot gaticornio", "frames 1", "show"))[0];
-		Assert.Equal("Plataformas shown (-70, 0)", vista.De("Plataformas"));
+		Assert.Equal("Plataformas shown (-30, 0)", vista.De("Plataformas"));
 		Assert.Equal("Fondo shown (-10, 0)", vista.De("Fondo"));
 		Assert.Equal(new[] { "player_chocado" }, Sprites(vista));
 	}
