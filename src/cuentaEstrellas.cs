@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 public class cuentaEstrellas : MonoBehaviour
 {
@@ -15,7 +14,6 @@ public class cuentaEstrellas : MonoBehaviour
 	public static int estrellabool3;
 	public static int estrellas;
 	public static int[] recuentoEstrellas;
-	static Dictionary<string, int> aj;
 
 
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 public class moneda : MonoBehaviour {
 
@@ -27,7 +26,6 @@ public class moneda : MonoBehaviour {
 	public static bool p9 = false;
 	public static bool p10 = false;
 
-	static Dictionary<string, int> ak;
 
 
 
