@@ -33,7 +33,7 @@ public class block : MonoBehaviour {
 		// are counted.
 		if(puntuacion >= 10) 
 		{
-			((Text)textResultado).GetComponent<Text> ().text = textPuntuacion.text + "/10";
+			textResultado.GetComponent<Text> ().text = textPuntuacion.text + "/10";
 			panel.SetActive(true);
 			ball.SetActive (false);
 		}
